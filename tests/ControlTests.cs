@@ -24,26 +24,30 @@ public class ControlTests
 		footer.Text = "";
 		StringAssert.Contains("<td></td></tr>", Render(footer));
 		footer.Text = "Hallo";
-		var html = Render(footer);
-		StringAssert.StartsWith("<span><hr/><table><tr><td>Copyright Bluecrest 2009</td>", html);
-		StringAssert.Contains("<td><a href='http://www.bluecrest.example'>www.bluecrest.example</a></td><td>Hallo</td>", html);
+		Assert.AreEqual("<span><hr/><table><tr><td>Copyright Bluecrest 2009</td><td><a href='http://www.bluecrest.example'>www.bluecrest.example</a></td><td>Hallo</td></tr></table></span>", Render(footer));
 	}
 
 	[Test]
-	public void GenderPickerRendersItsThreeChoicesInAPage()
+	public void GenderPickerKeepsThePostedChoice()
 	{
-		// Page.ProcessRequest needs an application path, as ASP.NET's host would set.
 		AppDomain.CurrentDomain.SetData(".appVPath", "/");
 		AppDomain.CurrentDomain.SetData(".appPath", Path.GetTempPath());
-		var output = new StringWriter();
-		var context = HttpContext.Current = new HttpContext(new SimpleWorkerRequest("p.aspx", "", output));
-		var page = new Page();
-		var form = new HtmlForm();
-		page.Controls.Add(form);
-		form.Controls.Add(new GenderPickerProject.GenderPicker());
-		page.ProcessRequest(context);
-		context.Response.Flush();
-		foreach (var value in new[] { "m", "f", "?" })
-			Assert.AreEqual(1, Regex.Matches(output.ToString(), "type=\"radio\" name=\"\\w+\" value=\"" + Regex.Escape(value) + "\"").Count);
+		Func<string, string> request = query =>
+		{
+			var output = new StringWriter();
+			var context = HttpContext.Current = new HttpContext(new SimpleWorkerRequest("p.aspx", query, output));
+			var page = new Page();
+			page.Controls.Add(new HtmlForm());
+			page.Controls[0].Controls.Add(new GenderPickerProject.GenderPicker { ID = "g" });
+			page.ProcessRequest(context);
+			context.Response.Flush();
+			return output.ToString();
+		};
+		var posted = "g=f";
+		foreach (Match m in Regex.Matches(request(""), "id=\"(__\\w+)\" value=\"([^\"]*)"))
+			posted += "&" + m.Groups[1] + "=" + HttpUtility.UrlEncode(m.Groups[2].Value);
+		var html = request(posted);
+		StringAssert.Contains("value=\"f\" checked", html);
+		Assert.AreEqual(3, Regex.Matches(html, "type=\"radio\"").Count);
 	}
 }
