@@ -47,7 +47,7 @@ public class ControlTests
 		foreach (Match m in Regex.Matches(request(""), "id=\"(__\\w+)\" value=\"([^\"]*)"))
 			posted += "&" + m.Groups[1] + "=" + HttpUtility.UrlEncode(m.Groups[2].Value);
 		var html = request(posted);
-		StringAssert.Contains("value=\"f\" checked", html);
+		StringAssert.IsMatch("(?s)value=\"m\".*value=\"f\" checked.*value=\"\\?\"", html);
 		Assert.AreEqual(3, Regex.Matches(html, "type=\"radio\"").Count);
 	}
 }
