@@ -20,7 +20,7 @@ public class ControlTests
 	public void FooterRendersCopyrightLinkAndText()
 	{
 		var footer = new FooterProject.Footer();
-		StringAssert.Contains("<td>Your custom text</td>", Render(footer));
+		StringAssert.Contains("<td>Uw eigen tekst</td>", Render(footer));
 		footer.Text = "";
 		StringAssert.Contains("<td></td></tr>", Render(footer));
 		footer.Text = "Hallo";

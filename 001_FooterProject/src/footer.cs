@@ -16,7 +16,7 @@ namespace FooterProject
 				String s = (String) ViewState["Text"];
 				// Null means Text was never assigned, so the placeholder is returned; an empty
 				// string is returned as it is.
-				return ((s == null) ? "Your custom text" : s);
+				return ((s == null) ? "Uw eigen tekst" : s);
 			}
  
 			set
